@@ -1,0 +1,26 @@
+#!/bin/bash
+# Builds the site and serves it at http://localhost:${PORT:-8080}/: nginx hands every request to
+# fastcgi-mono-server4.
+cd "$(dirname "$0")" && dotnet build -nologo -v q || exit 1
+run=$PWD/.run
+mkdir -p "$run"
+cat > "$run/nginx.conf" <<CONF
+daemon off; user root; pid $run/nginx.pid; error_log $run/nginx.log;
+events {}
+http {
+  access_log off;
+  server {
+    listen ${PORT:-8080};
+    root $PWD;
+    location / {
+      include /etc/nginx/fastcgi_params;
+      fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
+      fastcgi_param PATH_INFO "";
+      fastcgi_pass unix:$run/mono.sock;
+    }
+  }
+}
+CONF
+trap 'kill $(jobs -p) 2>/dev/null' EXIT
+MONO_IOMAP=all fastcgi-mono-server4 --applications=/:"$PWD" --socket=unix:"$run/mono.sock" > "$run/mono.log" 2>&1 &
+nginx -c "$run/nginx.conf"
