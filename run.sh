@@ -1,6 +1,6 @@
 #!/bin/bash
 # Builds the site and serves it at http://localhost:${PORT:-8080}/: nginx hands every request to
-# fastcgi-mono-server4.
+# fastcgi-mono-server4, and aiosmtpd stands in for the mail server, logging each mail to .run/smtp.log.
 cd "$(dirname "$0")" && dotnet build -nologo -v q || exit 1
 run=$PWD/.run
 mkdir -p "$run"
@@ -22,5 +22,6 @@ http {
 }
 CONF
 trap 'kill $(jobs -p) 2>/dev/null' EXIT
+/usr/bin/python3 -u -m aiosmtpd -n -l localhost:2525 > "$run/smtp.log" 2>&1 &
 MONO_IOMAP=all fastcgi-mono-server4 --applications=/:"$PWD" --socket=unix:"$run/mono.sock" > "$run/mono.log" 2>&1 &
 nginx -c "$run/nginx.conf"
