@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -17,11 +18,13 @@ namespace Bonobo.Git.Server
             ViewLocationFormats = PartialViewLocationFormats = new[] { "~/Views/{1}/{0}.cshtml", "~/Views/Shared/{0}.cshtml" };
         }
 
+        private static readonly Type[] Factories = typeof(FastObjectFactoryViewEngine).Assembly.GetTypes()
+            .Where(t => t.Name.StartsWith("FastObjectFactory_")).ToArray();
+
         private static MethodInfo Factory(string virtualPath)
         {
             var name = "Create_ASP__Page" + virtualPath.TrimStart('~').Replace('/', '_').Replace('.', '_');
-            return typeof(FastObjectFactoryViewEngine).Assembly.GetTypes().Where(t => t.Name.StartsWith("FastObjectFactory_"))
-                .Select(t => t.GetMethod(name, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.IgnoreCase))
+            return Factories.Select(t => t.GetMethod(name, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.IgnoreCase))
                 .FirstOrDefault(m => m != null);
         }
 
