@@ -1,5 +1,4 @@
 namespace ASP {
-    using System.Drawing.Drawing2D;
     using System.Web;
     using System.Web.Helpers;
     using System.Web.Mvc;

@@ -1,6 +1,5 @@
 namespace ASP {
     using System;
-    using System.Drawing.Printing;
     using System.Web;
     using System.Web.DynamicData;
     using System.Web.Security;
